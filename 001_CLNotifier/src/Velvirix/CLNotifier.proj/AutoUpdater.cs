@@ -1,0 +1,167 @@
+using System;
+
+using System.Windows.Forms;
+
+using System.Xml;
+
+using System.IO;
+
+using System.Net;
+
+using System.Diagnostics;
+
+using ICSharpCode.SharpZipLib.Zip;
+
+namespace CLNotifier.Utils
+{
+
+    public class AutoUpdater
+    {
+
+        public event UpdateAvailableEventHandler UpdateAvailable;
+
+        public string Filename = string.Empty;
+
+        public string Url = string.Empty;
+
+        public string ServerVer = string.Empty;
+
+        public string RelDate = string.Empty;
+
+        public void ReloadApp(ApplicationExitEventHandler exitMethod, string updateDir, string destinationDir, string destinationAppExe, string processName)
+        {
+            Process.Start(Application.StartupPath + "\\CLNotifier.Restarter.exe", " \"" + updateDir + "\"  \"" + destinationDir + "\" \"" + destinationAppExe + "\" \"" + processName + "\" ");
+            if (exitMethod != null)
+            {
+                exitMethod();
+            }
+        }
+
+        public void Unzip(string stZipPath, string stDestPath)
+        {
+            this.Unzip(stZipPath, stDestPath, false);
+        }
+
+        public void Unzip(string stZipPath, string stDestPath, bool deleteArchive)
+        {
+            ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(stZipPath));
+            ZipEntry nextEntry;
+            while ((nextEntry = zipInputStream.GetNextEntry()) != null)
+            {
+                string text = stDestPath + Path.GetDirectoryName(nextEntry.Name) + Path.DirectorySeparatorChar.ToString() + Path.GetFileName(nextEntry.Name);
+                Directory.CreateDirectory(Path.GetDirectoryName(text));
+                if (!nextEntry.IsDirectory)
+                {
+                    FileStream fileStream = File.Create(text);
+                    int num = 2048;
+                    byte[] buffer = new byte[2048];
+                    while (true)
+                    {
+                        num = zipInputStream.Read(buffer, 0, buffer.Length);
+                        if (num <= 0)
+                        {
+                            break;
+                        }
+                        fileStream.Write(buffer, 0, num);
+                    }
+                    fileStream.Close();
+                }
+            }
+            zipInputStream.Close();
+
+            if (deleteArchive)
+            {
+                File.Delete(stZipPath);
+            }
+            
+        }
+
+        public void CheckUpdates()
+        {
+            try
+            {
+                XmlTextReader xmlTextReader = new XmlTextReader(Constants.VERSION_CHECK_URL);
+                xmlTextReader.DtdProcessing = DtdProcessing.Ignore;
+                int num = 0;
+                while (xmlTextReader.Read())
+                {
+                    if (xmlTextReader.NodeType == XmlNodeType.Text)
+                    {
+                        num++;
+                        switch (num)
+                        {
+                            case 1:
+                                Filename = xmlTextReader.Value;
+                                break;
+                            case 2:
+                                Url = xmlTextReader.Value;
+                                break;
+                            case 3:
+                                ServerVer = xmlTextReader.Value;
+                                break;
+                            case 4:
+                                RelDate = xmlTextReader.Value;
+                                break;
+                        }
+                    }
+                }
+                if (ServerVer != "1.5.2.0" && UpdateAvailable != null)
+                {
+                    UpdateAvailable(Url);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public int DownloadFile(string rfn, string localFilename)
+        {
+            int num = 0;
+            Stream stream = null;
+            Stream stream2 = null;
+            WebResponse webResponse = null;
+            try
+            {
+                WebRequest webRequest = WebRequest.Create(rfn);
+                if (webRequest != null)
+                {
+                    webResponse = webRequest.GetResponse();
+                    if (webResponse != null)
+                    {
+                        stream = webResponse.GetResponseStream();
+                        stream2 = File.Create(localFilename);
+                        byte[] buffer = new byte[1024];
+                        int num2;
+                        do
+                        {
+                            num2 = stream.Read(buffer, 0, buffer.Length);
+                            stream2.Write(buffer, 0, num2);
+                            num += num2;
+                        }
+                        while (num2 > 0);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                if (webResponse != null)
+                {
+                    webResponse.Close();
+                }
+                if (stream != null)
+                {
+                    stream.Close();
+                }
+                if (stream2 != null)
+                {
+                    stream2.Close();
+                }
+            }
+            return num;
+        }
+    }
+}
