@@ -936,6 +936,8 @@ namespace CLNotifier
 
             //Close HTML Renderer in case its open            
             HtmlHelper.Dispose();
+            // Application.Exit raises FormClosing again under Mono, unlike .NET, which ignores a nested Exit
+            this.FormClosing -= frmMain_FormClosing;
             Application.Exit();
             Process.GetCurrentProcess().Kill();
         }
