@@ -230,7 +230,9 @@ namespace CLNotifier
                 {
                     this.WindowState = FormWindowState.Minimized;
                     this.Visible = false;
-                    this.ShowInTaskbar = false;
+                    // under Mono, ShowInTaskbar recreates the hidden window and shows it again (or hangs waiting for it)
+                    if (Type.GetType("Mono.Runtime") == null)
+                        this.ShowInTaskbar = false;
                     notifyIcon1.Visible = true;
                 }
             }
