@@ -6,6 +6,8 @@ need=""
 command -v mono >/dev/null 2>&1 || need="$need mono-complete"
 command -v xvfb-run >/dev/null 2>&1 || need="$need xvfb xauth"
 command -v chromium >/dev/null 2>&1 || need="$need chromium"
+# the tests click the running program's menus
+command -v xdotool >/dev/null 2>&1 || need="$need xdotool"
 if [ -n "$need" ]; then
   sudo=""; [ "$(id -u)" = 0 ] || sudo="sudo"
   $sudo apt-get update
