@@ -215,10 +215,10 @@ namespace CLNotifier
                     Directory.CreateDirectory(Constants.UPDATE_SAVE_PATH);
                 }
 
-                updater.DownloadFile(downloadLink, Constants.UPDATE_SAVE_PATH + "\\update.zip");
+                updater.DownloadFile(downloadLink, Path.Combine(Constants.UPDATE_SAVE_PATH, "update.zip"));
 
-                updater.Unzip(Constants.UPDATE_SAVE_PATH + "\\update.zip", Constants.UPDATE_SAVE_PATH, true);
-                updater.ReloadApp(new ApplicationExitEventHandler(ShutdownApp), Constants.UPDATE_SAVE_PATH, Application.StartupPath, Application.StartupPath + "\\CLNotifier.exe", "CLNotifier");
+                updater.Unzip(Path.Combine(Constants.UPDATE_SAVE_PATH, "update.zip"), Constants.UPDATE_SAVE_PATH, true);
+                updater.ReloadApp(new ApplicationExitEventHandler(ShutdownApp), Constants.UPDATE_SAVE_PATH, Application.StartupPath, Path.Combine(Application.StartupPath, "CLNotifier.exe"), "CLNotifier");
             }
         }
 

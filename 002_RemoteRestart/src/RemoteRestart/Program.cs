@@ -27,7 +27,7 @@ namespace CLNotifier.Restarter
                 {
                     FileInfo f = new FileInfo(s);
 
-                    File.Copy(s, dest + "\\" + f.Name, true);
+                    File.Copy(s, Path.Combine(dest, f.Name), true);
                 }
 
                 Directory.Delete(src, true);

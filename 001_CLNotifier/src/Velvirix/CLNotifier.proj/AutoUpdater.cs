@@ -30,7 +30,7 @@ namespace CLNotifier.Utils
 
         public void ReloadApp(ApplicationExitEventHandler exitMethod, string updateDir, string destinationDir, string destinationAppExe, string processName)
         {
-            Process.Start(Application.StartupPath + "\\CLNotifier.Restarter.exe", " \"" + updateDir + "\"  \"" + destinationDir + "\" \"" + destinationAppExe + "\" \"" + processName + "\" ");
+            Process.Start(Path.Combine(Application.StartupPath, "CLNotifier.Restarter.exe"), " \"" + updateDir + "\"  \"" + destinationDir + "\" \"" + destinationAppExe + "\" \"" + processName + "\" ");
             if (exitMethod != null)
             {
                 exitMethod();
