@@ -73,7 +73,7 @@ namespace CLNotifier.StubServer
                     return;
                 }
 
-                ThreadPool.QueueUserWorkItem(_ => Answer(context));
+                new Thread(() => Answer(context)) { IsBackground = true }.Start();
             }
         }
 
@@ -81,6 +81,8 @@ namespace CLNotifier.StubServer
         {
             try
             {
+                // one request a connection: Mono's listener doesn't always read the next one of a kept-alive connection
+                context.Response.KeepAlive = false;
                 Uri url = context.Request.Url;
                 string host = url.Host.ToLowerInvariant();
 
@@ -92,6 +94,11 @@ namespace CLNotifier.StubServer
                     AnswerSoap(context);
                 else if (File.Exists(UpdateFile(url)))
                     Send(context, "application/octet-stream", File.ReadAllBytes(UpdateFile(url)));
+                else if (Path.HasExtension(url.AbsolutePath))
+                {
+                    context.Response.StatusCode = 404;
+                    SendText(context, "text/plain", "Not found");
+                }
                 else
                     SendText(context, "text/html", "<html><head><title>Craigslist Notifier</title></head><body><h1>Craigslist Notifier</h1><p>" + HttpUtility.HtmlEncode(url.ToString()) + "</p></body></html>");
             }
