@@ -17,7 +17,7 @@ namespace CLNotifier.Tests
             StandIn.Start(MonitorTests.Listings);
         }
 
-        private static string XDoTool(string args)
+        public static string XDoTool(string args)
         {
             ProcessStartInfo start = new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true };
             using (Process xdotool = Process.Start(start))

@@ -24,7 +24,7 @@ namespace CLNotifier.Tests
 
         public static object Call(object target, string method, params object[] args)
         {
-            MethodInfo m = target.GetType().GetMethods(Any).First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            MethodInfo m = Members(target).SelectMany(t => t.GetMethods(Any | BindingFlags.DeclaredOnly)).First(x => x.Name == method && x.GetParameters().Length == args.Length);
             try
             {
                 return m.Invoke(target, args);
@@ -42,7 +42,13 @@ namespace CLNotifier.Tests
 
         public static T Get<T>(object target, string field)
         {
-            return (T)target.GetType().GetField(field, Any).GetValue(target);
+            return (T)Members(target).Select(t => t.GetField(field, Any | BindingFlags.DeclaredOnly)).First(f => f != null).GetValue(target);
+        }
+
+        private static IEnumerable<Type> Members(object target)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+                yield return type;
         }
 
         // runs the action while a timer answers each message box (Yes, else OK) and keeps "caption: text"
@@ -166,6 +172,8 @@ namespace CLNotifier.Tests
         static StandIn()
         {
             AppDomain.CurrentDomain.DomainUnload += (s, e) => HtmlHelper.Dispose();
+            // the program's polls block pool threads while the browser loads; the server here must not wait behind them
+            ThreadPool.SetMinThreads(32, 32);
         }
 
         public static string Outbox
