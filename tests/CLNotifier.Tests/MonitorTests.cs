@@ -177,10 +177,7 @@ namespace CLNotifier.Tests
         public void MatchesWindowOpensRemovesClearsAndSortsPosts()
         {
             string launched = Path.Combine(StandIn.Data, "launched.txt");
-            string browser = Path.Combine(StandIn.Data, "browser.sh");
-            File.WriteAllText(browser, "#!/bin/sh\necho \"$@\" >> " + launched + "\n");
-            Process.Start("chmod", "+x " + browser).WaitForExit();
-            File.Delete(launched);
+            string browser = Ui.Script(Path.Combine(StandIn.Data, "browser.sh"), "echo \"$@\" >> " + launched);
 
             frmMain main = Ui.StartMain();
             try

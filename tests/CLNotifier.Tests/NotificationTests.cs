@@ -192,10 +192,7 @@ namespace CLNotifier.Tests
         public void OnlineHelpAndProviderLookupOpenWithTheConfiguredBrowser()
         {
             string launched = Path.Combine(StandIn.Data, "launched-help.txt");
-            string browser = Path.Combine(StandIn.Data, "browser-help.sh");
-            File.WriteAllText(browser, "#!/bin/sh\necho \"$@\" >> " + launched + "\n");
-            Process.Start("chmod", "+x " + browser).WaitForExit();
-            File.Delete(launched);
+            string browser = Ui.Script(Path.Combine(StandIn.Data, "browser-help.sh"), "echo \"$@\" >> " + launched);
 
             frmMain main = Ui.StartMain();
             try

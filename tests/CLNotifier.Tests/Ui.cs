@@ -130,6 +130,14 @@ namespace CLNotifier.Tests
             return Get<DataGridView>(form, name);
         }
 
+        // a shell script standing for a program that the tested code starts
+        public static string Script(string path, string command)
+        {
+            File.WriteAllText(path, "#!/bin/sh\n" + command + "\n");
+            Process.Start("chmod", "+x " + path).WaitForExit();
+            return path;
+        }
+
         // a home of its own for the programs a test starts: the registry of this process is written to disk only later
         public static string NewHome()
         {

@@ -24,14 +24,6 @@ namespace CLNotifier.Tests
             return folder;
         }
 
-        private static string Script(string folder, string marker)
-        {
-            string script = Path.Combine(folder, "start.sh");
-            File.WriteAllText(script, "#!/bin/sh\ntouch " + marker + "\n");
-            Process.Start("chmod", "+x " + script).WaitForExit();
-            return script;
-        }
-
         // the programs running from a folder, by their command lines
         private static IEnumerable<int> StartedFrom(string folder)
         {
@@ -134,7 +126,7 @@ namespace CLNotifier.Tests
 
             using (Process running = Process.Start("sleep", "3"))
             {
-                Process.Start("mono", "\"" + restarter + "\" \"" + update + "\" \"" + program + "\" \"" + Script(program, marker) + "\" sleep").WaitForExit();
+                Process.Start("mono", "\"" + restarter + "\" \"" + update + "\" \"" + program + "\" \"" + Ui.Script(Path.Combine(program, "start.sh"), "touch " + marker) + "\" sleep").WaitForExit();
                 Assert.True(running.HasExited);
             }
 
