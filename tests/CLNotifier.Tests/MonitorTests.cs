@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -98,7 +99,7 @@ namespace CLNotifier.Tests
                 Ui.WaitFor(() => matches.Text == "Intial Matching Posts Found (1)", 90);
                 DataGridViewRow row = Ui.Grid(matches, "grdMatches").Rows[0];
                 Assert.Equal(new object[] { DateTime.Now.AddDays(-1).ToShortDateString(), "Trek road bike - $450", "seattle", "bikes", "1" },
-                    new[] { "PostedDate", "MatchingPosts", "Location", "Category", "DaysOld" }.Select(c => row.Cells[c].Value));
+                    new[] { "PostedDate", "MatchingPosts", "Location", "Category", "DaysOld" }.Select(c => row.Cells[c].FormattedValue));
 
                 // hidden in the tray, a new post waits while the tray icon flashes
                 main.Hide();
@@ -186,22 +187,21 @@ namespace CLNotifier.Tests
                 frmNotifications form = Ui.Get<frmNotifications>(main, "notificationForm");
                 form.DisplayIntialMatches(new List<AdMatch>
                 {
-                    new AdMatch { Title = "Older", URL = "http://seattle.craigslist.org/bia/d/older/1.html", PostedDate = "12/01/2026", DaysOld = "9" },
-                    new AdMatch { Title = "Newer", URL = "http://seattle.craigslist.org/bia/d/newer/2.html", PostedDate = "12/09/2026", DaysOld = "1" },
-                    new AdMatch { Title = "Middle", URL = "http://seattle.craigslist.org/bia/d/middle/3.html", PostedDate = "12/05/2026", DaysOld = "5" },
+                    new AdMatch { Title = "Older", URL = "http://seattle.craigslist.org/bia/d/older/1.html", PostedDate = new DateTime(2025, 12, 30).ToShortDateString(), DaysOld = "345" },
+                    new AdMatch { Title = "Newer", URL = "http://seattle.craigslist.org/bia/d/newer/2.html", PostedDate = new DateTime(2026, 12, 9).ToShortDateString(), DaysOld = "1" },
+                    new AdMatch { Title = "Middle", URL = "http://seattle.craigslist.org/bia/d/middle/3.html", PostedDate = new DateTime(2026, 1, 2).ToShortDateString(), DaysOld = "342" },
                 });
                 DataGridView grid = Ui.Grid(form, "grdMatches");
                 Func<string[]> titles = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["MatchingPosts"].Value).ToArray();
                 Assert.Equal(new[] { "Newer", "Middle", "Older" }, titles());
 
-                // the grid's own comparison of posted dates and days old (Mono's DataGridView doesn't raise SortCompare)
-                foreach (string column in new[] { "PostedDate", "DaysOld" })
-                {
-                    var compare = new DataGridViewSortCompareEventArgs(grid.Columns[column], grid.Rows[0].Cells[column].Value, grid.Rows[2].Cells[column].Value, 0, 2);
-                    Ui.Call(form, "grdMatches_SortCompare", grid, compare);
-                    Assert.True(compare.Handled);
-                    Assert.Equal(column == "PostedDate" ? 1 : -1, compare.SortResult);
-                }
+                Assert.Equal(new DateTime(2025, 12, 30).ToShortDateString(), grid.Rows[2].Cells["PostedDate"].FormattedValue);
+
+                // sorted as a click on the Posted Date header sorts, across the turn of the year
+                grid.Sort(grid.Columns["PostedDate"], ListSortDirection.Ascending);
+                Assert.Equal(new[] { "Older", "Middle", "Newer" }, titles());
+                grid.Sort(grid.Columns["PostedDate"], ListSortDirection.Descending);
+                Assert.Equal(new[] { "Newer", "Middle", "Older" }, titles());
 
                 grid.Rows[0].Selected = true;
                 Ui.Click(form, "viewItemToolStripMenuItem_Click");

@@ -80,7 +80,7 @@ namespace CLNotifier
                 }
                 dataGridViewTextBoxCell.Value = match.NotificationID;
                 dataGridViewTextBoxCell2.ValueType = typeof(DateTime);
-                dataGridViewTextBoxCell2.Value = match.PostedDate;
+                dataGridViewTextBoxCell2.Value = Convert.ToDateTime(match.PostedDate);
                 dataGridViewTextBoxCell2.ToolTipText = match.PostedDate;
                 dataGridViewTextBoxCell3.Value = text;
                 dataGridViewTextBoxCell3.ToolTipText = text;
@@ -319,6 +319,7 @@ namespace CLNotifier
             // 
             // PostedDate
             // 
+            this.colPostedDate.DefaultCellStyle.Format = "d";
             this.colPostedDate.HeaderText = "Posted Date";
             this.colPostedDate.Name = "PostedDate";
             this.colPostedDate.ReadOnly = true;
