@@ -2,7 +2,7 @@
 # Builds everything and runs the tests under Xvfb, reaching the outside hosts through the
 # stand-in server (http_proxy), with the program's registry and files in a scratch home.
 # Each test runs in a process of its own, as the program does: Mono's web client and forms
-# carry state from one test to the next.
+# carry state from one test to the next. A test that hangs fails after three minutes.
 set -e
 cd "$(dirname "$0")/.."
 if [ -z "$CLNOTIFIER_TESTS_UNDER_XVFB" ]; then
@@ -16,7 +16,7 @@ if [ -z "$CLNOTIFIER_TESTS_UNDER_XVFB" ]; then
 fi
 passed=0; failed=0
 for test in $(dotnet test tests/CLNotifier.Tests --no-build --list-tests | sed -n 's/^    //p' | grep -- "${1:-.}"); do
-  if dotnet test tests/CLNotifier.Tests --no-build --filter "FullyQualifiedName=$test" > "$HOME/test.log" 2>&1; then
+  if dotnet test tests/CLNotifier.Tests --no-build --blame-hang-timeout 3min --blame-hang-dump-type none --filter "FullyQualifiedName=$test" > "$HOME/test.log" 2>&1; then
     passed=$((passed + 1)); echo "passed: $test"
   else
     failed=$((failed + 1)); echo "FAILED: $test"; cat "$HOME/test.log"

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using CLNotifier.Utils;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
@@ -108,6 +109,23 @@ namespace CLNotifier.Tests
             {
                 version.Show();
                 Assert.Contains(version.Controls[0].Controls.Cast<Control>(), c => c.Text == "Unable to check for the latest version.");
+            }
+        }
+
+        [Fact]
+        public void ManyVersionChecksLeaveTheWebServiceReachable()
+        {
+            for (int i = 0; i < 15; i++)
+                new AutoUpdater().CheckUpdates();
+
+            using (frmBugReport report = new frmBugReport())
+            {
+                report.Show();
+                Ui.Get<TextBox>(report, "txtMessage").Text = "Sent after the version checks";
+                Stopwatch sending = Stopwatch.StartNew();
+                Ui.Click(report, "btnSend_Click");
+                Assert.True(sending.Elapsed < TimeSpan.FromSeconds(20), "the report took " + sending.Elapsed);
+                Assert.EndsWith("Sent after the version checks", StandIn.Mail().Single());
             }
         }
 

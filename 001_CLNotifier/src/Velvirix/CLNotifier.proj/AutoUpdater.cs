@@ -105,6 +105,7 @@ namespace CLNotifier.Utils
                         }
                     }
                 }
+                xmlTextReader.Close();
                 if (ServerVer != "1.5.2.0" && UpdateAvailable != null)
                 {
                     UpdateAvailable(Url);
