@@ -80,6 +80,22 @@ namespace CLNotifier.Tests
         }
 
         [Fact]
+        public void UpdateArchiveEntryOutsideTheUpdateFolderIsRefused()
+        {
+            string folder = NewFolder("unzip");
+            string archive = Path.Combine(StandIn.Data, "entries.zip");
+            using (ZipOutputStream zip = new ZipOutputStream(File.Create(archive)))
+            {
+                zip.PutNextEntry(new ZipEntry("lib/CLNotifier.dll"));
+                zip.PutNextEntry(new ZipEntry("../outside.txt"));
+            }
+
+            Assert.Throws<IOException>(() => new AutoUpdater().Unzip(archive, folder));
+            Assert.True(File.Exists(Path.Combine(folder, "lib", "CLNotifier.dll")));
+            Assert.Empty(Directory.GetFiles(StandIn.Data, "outside.txt", SearchOption.AllDirectories));
+        }
+
+        [Fact]
         public void CurrentVersionOrNoVersionFileAsksNothing()
         {
             frmMain main = Ui.StartMain();

@@ -48,7 +48,11 @@ namespace CLNotifier.Utils
             ZipEntry nextEntry;
             while ((nextEntry = zipInputStream.GetNextEntry()) != null)
             {
-                string text = stDestPath + Path.GetDirectoryName(nextEntry.Name) + Path.DirectorySeparatorChar.ToString() + Path.GetFileName(nextEntry.Name);
+                string text = Path.GetFullPath(Path.Combine(stDestPath, nextEntry.Name));
+                if (!text.StartsWith(Path.GetFullPath(stDestPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
+                {
+                    throw new IOException("The update archive entry " + nextEntry.Name + " lies outside " + stDestPath);
+                }
                 Directory.CreateDirectory(Path.GetDirectoryName(text));
                 if (!nextEntry.IsDirectory)
                 {
