@@ -27,6 +27,7 @@ namespace CLNotifier.Tests
                 var locations = Ui.Get<ComboBox>(main, "cmbLocations").Items.Cast<string>().ToList();
                 Assert.Equal(new[] { "US", "    austin" }, locations.Take(2));
                 Assert.Contains("    seattle", locations);
+                Assert.Equal("    vietnam", locations.Last());
                 Assert.True(locations.IndexOf("CANADA") < locations.IndexOf("    toronto"));
                 var categories = Ui.Get<ComboBox>(main, "cmbCategories").Items.Cast<string>().ToList();
                 Assert.Equal(new[] { "for sale", "    antiques" }, categories.Take(2));
@@ -74,6 +75,13 @@ namespace CLNotifier.Tests
                 Assert.Equal("broken", row.Cells["NegativeKeywords"].Value);
                 Assert.Equal(500.0, row.Cells["Max"].Value);
                 Assert.Empty(Ui.Messages);
+
+                // "computer" is both a services and a gigs category: the gigs one is chosen
+                Ui.Get<ComboBox>(main, "cmbLocations").SelectedItem = "    seattle";
+                ComboBox categories = Ui.Get<ComboBox>(main, "cmbCategories");
+                categories.SelectedIndex = categories.Items.Cast<string>().ToList().LastIndexOf("    computer");
+                Ui.Click(main, "btnAddNotification_Click");
+                Assert.StartsWith("http://seattle.craigslist.org/search/cpg?", (string)Ui.Grid(main, "gridView").Rows[1].Cells["URL"].Value);
             }
             finally
             {
@@ -209,6 +217,11 @@ namespace CLNotifier.Tests
                 Assert.Equal(2, Ui.Get<int>(main, "selectedInterval"));
                 Assert.Equal("me@example.com", Ui.Get<string>(main, "EmailAddress"));
                 Assert.True(Ui.Get<bool>(main, "ReceiveSMSNotifications"));
+
+                Assert.Equal("True", saved.GetValue("AutoCheckNewUpdate"));
+                Ui.Get<CheckBox>(settings, "chkNewUpdates").Checked = false;
+                Ui.Click(settings, "btnSave_Click");
+                Assert.Equal("False", Registry.CurrentUser.OpenSubKey("software\\Craigslist Notifier").GetValue("AutoCheckNewUpdate"));
             }
             finally
             {

@@ -223,6 +223,10 @@ namespace CLNotifier
                     settingsKey.SetValue("AutoCheckNewUpdate", this.chkNewUpdates.Checked);
                 }
             }
+            else
+            {
+                settingsKey.SetValue("AutoCheckNewUpdate", false);
+            }
 
             if (this.chkAutoSaveNotificationState.Checked)
             {

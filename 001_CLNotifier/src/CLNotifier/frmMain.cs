@@ -813,6 +813,7 @@ namespace CLNotifier
                     prevCountry = countryNode.ParentNode.SelectSingleNode("Country").InnerText;
 
                     cmbLocations.Items.Add(prevCountry);
+                    sortedCities.Add("    " + countryNode.ParentNode.SelectSingleNode("City").InnerText);
                 }
                 else
                 {
@@ -857,11 +858,23 @@ namespace CLNotifier
 
                     if(prevCountry != "vietnam")
                         cmbLocations.Items.Add(prevCountry.ToUpper());
+                    sortedCities.Add("    " + countryNode.ParentNode.SelectSingleNode("City").InnerText);
                 }
                 else
                 {
                     sortedCities.Add("    " + countryNode.ParentNode.SelectSingleNode("City").InnerText);
                 }
+            }
+
+            if (sortedCities.Count > 0)
+            {
+                sortedCities.Sort();
+                foreach (String s in sortedCities)
+                {
+                    cmbLocations.Items.Add(s);
+                }
+
+                sortedCities.Clear();
             }
         }
 

@@ -24,7 +24,7 @@ namespace CLNotifier.Utils
             XmlNodeList nList = doc.SelectNodes("//CatResult/RootCategory[text()=" + ToXPathLiteral(rootCat) + "]");
             if (nList != null && nList.Count > 0)
             {
-                node = nList[0].NextSibling.NextSibling.SelectSingleNode("//Category/CategoryName[text()=" + ToXPathLiteral(selectedCat.Trim()) + "]");
+                node = nList[0].NextSibling.NextSibling.SelectSingleNode("Category/CategoryName[text()=" + ToXPathLiteral(selectedCat.Trim()) + "]");
             }
 
             return node;
