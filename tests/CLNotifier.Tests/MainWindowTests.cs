@@ -258,7 +258,12 @@ namespace CLNotifier.Tests
             {
                 try
                 {
-                    Assert.Contains("ExceptionReporter: System.Runtime.Serialization.SerializationException", program.StandardError.ReadLine());
+                    // past what else the process writes there, such as Xlib's locale warnings
+                    string line;
+                    while ((line = program.StandardError.ReadLine()) != null && !line.Contains("ExceptionReporter:"))
+                    {
+                    }
+                    Assert.Contains("ExceptionReporter: System.Runtime.Serialization.SerializationException", line);
                 }
                 finally
                 {
