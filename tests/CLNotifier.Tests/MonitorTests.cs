@@ -75,6 +75,13 @@ namespace CLNotifier.Tests
             List<AdMatch> matches = Poll(new CLMonitor(new List<Notification> { Search("bike", "broken,KIDS") }, 0, true), 1)[0];
 
             Assert.Equal(new[] { "Trek road bike" }, matches.Select(m => m.Title));
+
+            // a post linked relative to the searched site is on that site
+            HtmlAgilityPack.HtmlDocument page = new HtmlAgilityPack.HtmlDocument();
+            page.LoadHtml("<li class=\"cl-search-result\"><a class=\"posting-title\" href=\"/bia/d/trek/1.html\"><span class=\"label\">Trek</span></a></li>");
+            CLMonitor monitor = new CLMonitor(new List<Notification>(), 0, true);
+            List<AdMatch> relative = (List<AdMatch>)Ui.Call(monitor, "ConvertHtmlNodesToAdMatches", page.DocumentNode.ChildNodes.ToList(), Search("trek"), true);
+            Assert.Equal("/bia/d/trek/1.html", relative.Single().URL);
         }
 
         [Fact]
@@ -85,6 +92,60 @@ namespace CLNotifier.Tests
 
             Assert.Equal(new[] { "Trek road bike" }, polls[0].Select(m => m.Title));
             Assert.Equal(new[] { "Trek mountain bike" }, polls[1].Select(m => m.Title));
+
+            // two posts whose title and address hold the same letters in another order (ids 7000000001 and 7000000010)
+            string[] listings = Enumerable.Repeat("#", 11).ToArray();
+            listings[1] = "seattle\tbia\tred bike\t\t$5\t1\t1";
+            listings[10] = "seattle\tbia\tbike red\t\t$5\t1\t1";
+            StandIn.Start(listings);
+            Assert.Equal(2, Poll(new CLMonitor(new List<Notification> { Search("red") }, 0, false), 1)[0].Count);
+        }
+
+        [Fact]
+        public void SearchRemovedDuringAPollLeavesTheNextOneInItAndARestartEndsTheFormerWorker()
+        {
+            Notification trek = Search("trek");
+            CLMonitor monitor = new CLMonitor(new List<Notification> { trek, Search("kids") }, 0, false);
+            List<AdMatch> first = null;
+            int stopped = 0;
+            monitor.MatchesFound += matches => first = first ?? matches;
+            monitor.StopCompleted += () => stopped++;
+            monitor.Start();
+            try
+            {
+                // while the first search's page loads, which starts the browser
+                System.Threading.Thread.Sleep(500);
+                monitor.RemoveNotification(trek);
+                Ui.WaitFor(() => first != null, 90);
+                Assert.Equal(new[] { "Trek road bike", "Kids bike" }, first.Select(m => m.Title));
+
+                monitor.Start();
+                Ui.WaitFor(() => stopped == 1, 90);
+                Assert.True(monitor.IsRunning);
+            }
+            finally
+            {
+                monitor.Stop();
+            }
+        }
+
+        [Fact]
+        public void PageLoadsAfterTheBrowserFailedToStart()
+        {
+            string url = "http://seattle.craigslist.org/search/bia?query=trek&srchType=T";
+            string chrome = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Chrome"), "chrome", SearchOption.AllDirectories).Single();
+            File.Move(chrome, chrome + ".away");
+            try
+            {
+                Ui.Script(chrome, "exit 1");
+                Assert.Empty(new HtmlHelper(url).GetElementsByClassName("cl-search-result"));
+            }
+            finally
+            {
+                File.Delete(chrome);
+                File.Move(chrome + ".away", chrome);
+            }
+            Assert.NotEmpty(new HtmlHelper(url).GetElementsByClassName("cl-search-result"));
         }
 
         [Fact]
@@ -220,6 +281,14 @@ namespace CLNotifier.Tests
                 Ui.Click(main, "openUrlToolStripMenuItem_Click");
                 Ui.WaitFor(() => File.ReadAllLines(launched).Length == 3, 10);
                 Assert.Equal("http://seattle.craigslist.org/search/bia?query=trek&minAsk=&maxAsk=&hasPic=&view=list", File.ReadAllLines(launched)[2]);
+
+                // the user's close hides the window; the application's exit and Windows' shutdown close it
+                foreach (CloseReason reason in new[] { CloseReason.UserClosing, CloseReason.ApplicationExitCall, CloseReason.WindowsShutDown })
+                {
+                    FormClosingEventArgs closing = new FormClosingEventArgs(reason, false);
+                    Ui.Call(form, "frmNotifications_FormClosing", form, closing);
+                    Assert.Equal(reason == CloseReason.UserClosing, closing.Cancel);
+                }
             }
             finally
             {

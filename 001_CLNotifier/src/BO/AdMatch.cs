@@ -34,17 +34,17 @@ namespace CLNotifier.BO
             int hash = 0;
 
             foreach (char c in NotificationID.ToString())
-                hash += c;
+                hash = hash * 31 + c;
             foreach (char c in URL)
-                hash += c;
+                hash = hash * 31 + c;
             foreach (char c in Title)
-                hash += c;
+                hash = hash * 31 + c;
             foreach (char c in Location)
-                hash += c;
+                hash = hash * 31 + c;
             foreach (char c in Category)
-                hash += c;
+                hash = hash * 31 + c;
             foreach (char c in PostedDate)
-                hash += c;
+                hash = hash * 31 + c;
 
             return hash;
         }

@@ -31,6 +31,7 @@ namespace CLNotifier.Utils
         private List<string> _adIDsFound = new List<string>();
         private List<Notification> _searchNotifications = new List<Notification>();
         private bool _busy = false;
+        private Thread _worker = null;
         public bool Busy
         {
             get { return _busy; }
@@ -57,7 +58,8 @@ namespace CLNotifier.Utils
             {
                 Notification notification = notifications[i];
                 if (!_searchNotifications.Contains(notification))
-                    _searchNotifications.Add(notification);
+                    lock (_locker)
+                        _searchNotifications.Add(notification);
             }
         }
 
@@ -68,7 +70,8 @@ namespace CLNotifier.Utils
                 Notification n = _searchNotifications[i];
                 if (n.ID == notification.ID)
                 {
-                    _searchNotifications.RemoveAt(i);
+                    lock (_locker)
+                        _searchNotifications.RemoveAt(i);
                     return;
                 }
             }
@@ -87,6 +90,7 @@ namespace CLNotifier.Utils
             Thread thread = new Thread(new ParameterizedThreadStart(DoWork));
             thread.IsBackground = true;
             thread.Name = "Worker Thread";
+            _worker = thread;
             thread.Start();
         }
 
@@ -96,7 +100,8 @@ namespace CLNotifier.Utils
         private void DoWork(object data)
         {
             List<AdMatch> fAdsFound = new List<AdMatch>();
-            while (_isRunning)
+            // a worker that Start has replaced ends, even when the monitor runs again
+            while (_isRunning && _worker == Thread.CurrentThread)
             {
                 this._busy = true;
 
@@ -285,7 +290,7 @@ namespace CLNotifier.Utils
                 if (excludeNearby)
                 {
                     string s1 = new Uri(notification.URL).Host;
-                    string s2 = new Uri(match.URL).Host;
+                    string s2 = new Uri(new Uri(notification.URL), match.URL).Host;
                     if (s1 != s2)
                     {
                         System.Diagnostics.Debug.WriteLine(s1 + " " + s2);

@@ -34,7 +34,7 @@ namespace CLNotifier.Utils
                 {
                     try
                     {
-                        if (_browserFetcher == null)
+                        if (_browserFetcher == null || _browser == null)
                         {
                             _browserFetcher = new BrowserFetcher();
                             var installedBrowser = await _browserFetcher.DownloadAsync("126.0.6478.126");

@@ -117,8 +117,11 @@ namespace CLNotifier
         private void frmNotifications_FormClosing(object sender, FormClosingEventArgs e)
         {
             grdMatches.Rows.Clear();
-            e.Cancel = true;
-            Hide();
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
 
         private void viewItemToolStripMenuItem_Click(object sender, EventArgs e)
