@@ -51,6 +51,7 @@ namespace CLNotifier.Utils
                 string text = Path.GetFullPath(Path.Combine(stDestPath, nextEntry.Name));
                 if (!text.StartsWith(Path.GetFullPath(stDestPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
                 {
+                    zipInputStream.Close();
                     throw new IOException("The update archive entry " + nextEntry.Name + " lies outside " + stDestPath);
                 }
                 Directory.CreateDirectory(Path.GetDirectoryName(text));
