@@ -813,12 +813,9 @@ namespace CLNotifier
                     prevCountry = countryNode.ParentNode.SelectSingleNode("Country").InnerText;
 
                     cmbLocations.Items.Add(prevCountry);
-                    sortedCities.Add("    " + countryNode.ParentNode.SelectSingleNode("City").InnerText);
                 }
-                else
-                {
-                    sortedCities.Add("    " + countryNode.ParentNode.SelectSingleNode("City").InnerText);
-                }
+
+                sortedCities.Add("    " + countryNode.ParentNode.SelectSingleNode("City").InnerText);
             }
 
             if (sortedCities.Count > 0)
@@ -858,12 +855,9 @@ namespace CLNotifier
 
                     if(prevCountry != "vietnam")
                         cmbLocations.Items.Add(prevCountry.ToUpper());
-                    sortedCities.Add("    " + countryNode.ParentNode.SelectSingleNode("City").InnerText);
                 }
-                else
-                {
-                    sortedCities.Add("    " + countryNode.ParentNode.SelectSingleNode("City").InnerText);
-                }
+
+                sortedCities.Add("    " + countryNode.ParentNode.SelectSingleNode("City").InnerText);
             }
 
             if (sortedCities.Count > 0)

@@ -46,10 +46,11 @@ namespace CLNotifier.Utils
         {
             ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(stZipPath));
             ZipEntry nextEntry;
+            string destinationFolder = Path.GetFullPath(stDestPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             while ((nextEntry = zipInputStream.GetNextEntry()) != null)
             {
                 string text = Path.GetFullPath(Path.Combine(stDestPath, nextEntry.Name));
-                if (!text.StartsWith(Path.GetFullPath(stDestPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
+                if (!text.StartsWith(destinationFolder))
                 {
                     zipInputStream.Close();
                     throw new IOException("The update archive entry " + nextEntry.Name + " lies outside " + stDestPath);
