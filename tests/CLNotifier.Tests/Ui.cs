@@ -164,9 +164,9 @@ namespace CLNotifier.Tests
         {
             get
             {
-                // tests/CLNotifier.Tests/bin/<configuration>/net48 -> 001_CLNotifier/src/bin/<configuration>/net48
+                // tests/CLNotifier.Tests/bin/<configuration>/net48 -> CLNotifier/bin/<configuration>/net48
                 DirectoryInfo bin = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-                return Path.Combine(bin.Parent.Parent.Parent.Parent.Parent.FullName, "001_CLNotifier", "src", "bin", bin.Parent.Name, "net48");
+                return Path.Combine(bin.Parent.Parent.Parent.Parent.Parent.FullName, "CLNotifier", "bin", bin.Parent.Name, "net48");
             }
         }
     }
