@@ -65,48 +65,48 @@ namespace CLNotifier
             matches = matches.OrderBy(a => Convert.ToInt32(a.DaysOld)).ToList();
             foreach (AdMatch match in matches)
             {
-                DataGridViewRow dataGridViewRow = new DataGridViewRow();
-                DataGridViewTextBoxCell dataGridViewTextBoxCell = new DataGridViewTextBoxCell();
-                DataGridViewTextBoxCell dataGridViewTextBoxCell2 = new DataGridViewTextBoxCell();
-                DataGridViewTextBoxCell dataGridViewTextBoxCell3 = new DataGridViewTextBoxCell();
-                DataGridViewTextBoxCell dataGridViewTextBoxCell4 = new DataGridViewTextBoxCell();
-                DataGridViewTextBoxCell dataGridViewTextBoxCell5 = new DataGridViewTextBoxCell();
-                DataGridViewTextBoxCell dataGridViewTextBoxCell6 = new DataGridViewTextBoxCell();
-                DataGridViewTextBoxCell dataGridViewTextBoxCell7 = new DataGridViewTextBoxCell();
-                string text = match.Title.Replace("&amp;", "&");
+                DataGridViewRow row = new DataGridViewRow();
+                DataGridViewTextBoxCell idCell = new DataGridViewTextBoxCell();
+                DataGridViewTextBoxCell postedDateCell = new DataGridViewTextBoxCell();
+                DataGridViewTextBoxCell postCell = new DataGridViewTextBoxCell();
+                DataGridViewTextBoxCell locationCell = new DataGridViewTextBoxCell();
+                DataGridViewTextBoxCell categoryCell = new DataGridViewTextBoxCell();
+                DataGridViewTextBoxCell urlCell = new DataGridViewTextBoxCell();
+                DataGridViewTextBoxCell daysOldCell = new DataGridViewTextBoxCell();
+                string post = match.Title.Replace("&amp;", "&");
                 if (!string.IsNullOrEmpty(match.Price))
                 {
-                    text = text + " - " + match.Price;
+                    post = post + " - " + match.Price;
                 }
-                dataGridViewTextBoxCell.Value = match.NotificationID;
-                dataGridViewTextBoxCell2.ValueType = typeof(DateTime);
-                dataGridViewTextBoxCell2.Value = Convert.ToDateTime(match.PostedDate);
-                dataGridViewTextBoxCell2.ToolTipText = match.PostedDate;
-                dataGridViewTextBoxCell3.Value = text;
-                dataGridViewTextBoxCell3.ToolTipText = text;
-                dataGridViewTextBoxCell4.Value = match.Location;
-                dataGridViewTextBoxCell4.ToolTipText = match.Location;
-                dataGridViewTextBoxCell5.Value = match.Category;
-                dataGridViewTextBoxCell5.ToolTipText = match.Category;
-                dataGridViewTextBoxCell6.Value = match.URL;
-                dataGridViewTextBoxCell6.ToolTipText = match.URL;
-                dataGridViewTextBoxCell7.Value = match.DaysOld;
-                dataGridViewTextBoxCell7.ValueType = typeof(int);
-                dataGridViewRow.Cells.Add(dataGridViewTextBoxCell);
-                dataGridViewRow.Cells.Add(dataGridViewTextBoxCell2);
-                dataGridViewRow.Cells.Add(dataGridViewTextBoxCell3);
-                dataGridViewRow.Cells.Add(dataGridViewTextBoxCell4);
-                dataGridViewRow.Cells.Add(dataGridViewTextBoxCell5);
-                dataGridViewRow.Cells.Add(dataGridViewTextBoxCell6);
-                dataGridViewRow.Cells.Add(dataGridViewTextBoxCell7);
-                grdMatches.Rows.Add(dataGridViewRow);
+                idCell.Value = match.NotificationID;
+                postedDateCell.ValueType = typeof(DateTime);
+                postedDateCell.Value = Convert.ToDateTime(match.PostedDate);
+                postedDateCell.ToolTipText = match.PostedDate;
+                postCell.Value = post;
+                postCell.ToolTipText = post;
+                locationCell.Value = match.Location;
+                locationCell.ToolTipText = match.Location;
+                categoryCell.Value = match.Category;
+                categoryCell.ToolTipText = match.Category;
+                urlCell.Value = match.URL;
+                urlCell.ToolTipText = match.URL;
+                daysOldCell.Value = match.DaysOld;
+                daysOldCell.ValueType = typeof(int);
+                row.Cells.Add(idCell);
+                row.Cells.Add(postedDateCell);
+                row.Cells.Add(postCell);
+                row.Cells.Add(locationCell);
+                row.Cells.Add(categoryCell);
+                row.Cells.Add(urlCell);
+                row.Cells.Add(daysOldCell);
+                grdMatches.Rows.Add(row);
             }
-            formCaption = ((!string.IsNullOrEmpty(formCaption)) ? formCaption : "New Matching Posts Found ({0})");
+            formCaption = !string.IsNullOrEmpty(formCaption) ? formCaption : "New Matching Posts Found ({0})";
             Text = string.Format(formCaption, grdMatches.Rows.Count);
             if (!Visible)
             {
                 Show();
-                base.WindowState = FormWindowState.Normal;
+                WindowState = FormWindowState.Normal;
                 Activate();
                 Focus();
             }
@@ -126,10 +126,10 @@ namespace CLNotifier
 
         private void viewItemToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridViewRow dataGridViewRow = grdMatches.SelectedRows[0];
-            string text = dataGridViewRow.Cells["URL"].Value.ToString();
-            text = new HtmlHelper().PatchUrl(text);
-            BrowserHelper.Launch(text);
+            DataGridViewRow row = grdMatches.SelectedRows[0];
+            string url = row.Cells["URL"].Value.ToString();
+            url = new HtmlHelper().PatchUrl(url);
+            BrowserHelper.Launch(url);
         }
 
         private void frmNotifications_Load(object sender, EventArgs e)
@@ -139,23 +139,22 @@ namespace CLNotifier
 
         private void grdMatches_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            DataGridViewColumn column = e.Column;
-            if (column.Name == "PostedDate")
+            if (e.Column.Name == "PostedDate")
             {
-                DateTime dt = Convert.ToDateTime(e.CellValue1);
-                DateTime dt2 = Convert.ToDateTime(e.CellValue2);
-                e.SortResult = DateTime.Compare(dt, dt2);
+                DateTime date1 = Convert.ToDateTime(e.CellValue1);
+                DateTime date2 = Convert.ToDateTime(e.CellValue2);
+                e.SortResult = DateTime.Compare(date1, date2);
                 e.Handled = true;
             }
-            if (column.Name == "DaysOld")
+            if (e.Column.Name == "DaysOld")
             {
-                int num = Convert.ToInt32(e.CellValue1);
-                int num2 = Convert.ToInt32(e.CellValue2);
-                if (num > num2)
+                int daysOld1 = Convert.ToInt32(e.CellValue1);
+                int daysOld2 = Convert.ToInt32(e.CellValue2);
+                if (daysOld1 > daysOld2)
                 {
                     e.SortResult = 1;
                 }
-                else if (num2 > num)
+                else if (daysOld2 > daysOld1)
                 {
                     e.SortResult = -1;
                 }
@@ -197,12 +196,12 @@ namespace CLNotifier
         {
             if (e.RowIndex > -1)
             {
-                DataGridViewRow dataGridViewRow = grdMatches.Rows[e.RowIndex];
-                if (dataGridViewRow != null)
+                DataGridViewRow row = grdMatches.Rows[e.RowIndex];
+                if (row != null)
                 {
-                    string text = dataGridViewRow.Cells["URL"].Value.ToString();
-                    text = new HtmlHelper().PatchUrl(text);
-                    BrowserHelper.Launch(text);
+                    string url = row.Cells["URL"].Value.ToString();
+                    url = new HtmlHelper().PatchUrl(url);
+                    BrowserHelper.Launch(url);
                 }
             }
         }
