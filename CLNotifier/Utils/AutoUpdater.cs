@@ -49,26 +49,26 @@ namespace CLNotifier.Utils
             string destinationFolder = Path.GetFullPath(stDestPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             while ((nextEntry = zipInputStream.GetNextEntry()) != null)
             {
-                string text = Path.GetFullPath(Path.Combine(stDestPath, nextEntry.Name));
-                if (!text.StartsWith(destinationFolder))
+                string entryPath = Path.GetFullPath(Path.Combine(stDestPath, nextEntry.Name));
+                if (!entryPath.StartsWith(destinationFolder))
                 {
                     zipInputStream.Close();
                     throw new IOException("The update archive entry " + nextEntry.Name + " lies outside " + stDestPath);
                 }
-                Directory.CreateDirectory(Path.GetDirectoryName(text));
+                Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
                 if (!nextEntry.IsDirectory)
                 {
-                    FileStream fileStream = File.Create(text);
-                    int num = 2048;
-                    byte[] buffer = new byte[2048];
+                    FileStream fileStream = File.Create(entryPath);
+                    int size = 2048;
+                    byte[] buffer = new byte[size];
                     while (true)
                     {
-                        num = zipInputStream.Read(buffer, 0, buffer.Length);
-                        if (num <= 0)
+                        size = zipInputStream.Read(buffer, 0, buffer.Length);
+                        if (size <= 0)
                         {
                             break;
                         }
-                        fileStream.Write(buffer, 0, num);
+                        fileStream.Write(buffer, 0, size);
                     }
                     fileStream.Close();
                 }
@@ -88,13 +88,13 @@ namespace CLNotifier.Utils
             {
                 XmlTextReader xmlTextReader = new XmlTextReader(Constants.VERSION_CHECK_URL);
                 xmlTextReader.DtdProcessing = DtdProcessing.Ignore;
-                int num = 0;
+                int textNodeCount = 0;
                 while (xmlTextReader.Read())
                 {
                     if (xmlTextReader.NodeType == XmlNodeType.Text)
                     {
-                        num++;
-                        switch (num)
+                        textNodeCount++;
+                        switch (textNodeCount)
                         {
                             case 1:
                                 Filename = xmlTextReader.Value;
@@ -124,9 +124,9 @@ namespace CLNotifier.Utils
 
         public int DownloadFile(string rfn, string localFilename)
         {
-            int num = 0;
-            Stream stream = null;
-            Stream stream2 = null;
+            int bytesDownloaded = 0;
+            Stream responseStream = null;
+            Stream fileStream = null;
             WebResponse webResponse = null;
             try
             {
@@ -136,17 +136,17 @@ namespace CLNotifier.Utils
                     webResponse = webRequest.GetResponse();
                     if (webResponse != null)
                     {
-                        stream = webResponse.GetResponseStream();
-                        stream2 = File.Create(localFilename);
+                        responseStream = webResponse.GetResponseStream();
+                        fileStream = File.Create(localFilename);
                         byte[] buffer = new byte[1024];
-                        int num2;
+                        int bytesRead;
                         do
                         {
-                            num2 = stream.Read(buffer, 0, buffer.Length);
-                            stream2.Write(buffer, 0, num2);
-                            num += num2;
+                            bytesRead = responseStream.Read(buffer, 0, buffer.Length);
+                            fileStream.Write(buffer, 0, bytesRead);
+                            bytesDownloaded += bytesRead;
                         }
-                        while (num2 > 0);
+                        while (bytesRead > 0);
                     }
                 }
             }
@@ -159,16 +159,16 @@ namespace CLNotifier.Utils
                 {
                     webResponse.Close();
                 }
-                if (stream != null)
+                if (responseStream != null)
                 {
-                    stream.Close();
+                    responseStream.Close();
                 }
-                if (stream2 != null)
+                if (fileStream != null)
                 {
-                    stream2.Close();
+                    fileStream.Close();
                 }
             }
-            return num;
+            return bytesDownloaded;
         }
     }
 }
