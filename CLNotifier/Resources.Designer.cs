@@ -52,8 +52,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("application_form", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("application_form", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -61,8 +61,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("application_form1", resourceCulture);
-                return (Icon)@object;
+                object obj = ResourceManager.GetObject("application_form1", resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -70,8 +70,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("asterisk_orange", resourceCulture);
-                return (Icon)@object;
+                object obj = ResourceManager.GetObject("asterisk_orange", resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -79,8 +79,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("asterisk_orange1", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("asterisk_orange1", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -88,8 +88,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("bug", resourceCulture);
-                return (Icon)@object;
+                object obj = ResourceManager.GetObject("bug", resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -97,8 +97,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("bug1", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("bug1", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -114,8 +114,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("eye", resourceCulture);
-                return (Icon)@object;
+                object obj = ResourceManager.GetObject("eye", resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -123,8 +123,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("eye1", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("eye1", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -132,8 +132,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("globeanm", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("globeanm", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -141,8 +141,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("help", resourceCulture);
-                return (Icon)@object;
+                object obj = ResourceManager.GetObject("help", resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -150,8 +150,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("help1", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("help1", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -159,8 +159,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("mozilla_blu", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("mozilla_blu", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -176,8 +176,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("save", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("save", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -201,8 +201,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("star", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("star", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -210,8 +210,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("star1", resourceCulture);
-                return (Icon)@object;
+                object obj = ResourceManager.GetObject("star1", resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -219,8 +219,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("stop", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("stop", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -228,8 +228,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("thumb_up", resourceCulture);
-                return (Icon)@object;
+                object obj = ResourceManager.GetObject("thumb_up", resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -237,8 +237,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("tiny_red", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("tiny_red", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -246,8 +246,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("transmit_blue", resourceCulture);
-                return (Icon)@object;
+                object obj = ResourceManager.GetObject("transmit_blue", resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -255,8 +255,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("transmit_blue1", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("transmit_blue1", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -264,8 +264,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("transmit_go", resourceCulture);
-                return (Icon)@object;
+                object obj = ResourceManager.GetObject("transmit_go", resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -273,8 +273,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("user_comment", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("user_comment", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -282,8 +282,8 @@ namespace CLNotifier
         {
             get
             {
-                object @object = ResourceManager.GetObject("x", resourceCulture);
-                return (Bitmap)@object;
+                object obj = ResourceManager.GetObject("x", resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
