@@ -33,7 +33,7 @@ namespace CLNotifier
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(defaultValue: false);
+            Application.SetCompatibleTextRenderingDefault(false);
             if (args.Length != 0)
             {
                 Application.Run(new frmMain(args[0]));
@@ -52,10 +52,7 @@ namespace CLNotifier
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
             ExceptionReporter exceptionReporter = new ExceptionReporter();
-            exceptionReporter.Show(new Exception[1]
-            {
-           e.Exception
-            });
+            exceptionReporter.Show(e.Exception);
         }
 
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
@@ -64,10 +61,7 @@ namespace CLNotifier
             Thread thread = new Thread(() =>
             {
                 ExceptionReporter exceptionReporter = new ExceptionReporter();
-                exceptionReporter.Show(new Exception[1]
-                {
-            (Exception)e.ExceptionObject
-                });
+                exceptionReporter.Show((Exception)e.ExceptionObject);
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
