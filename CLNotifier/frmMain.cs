@@ -66,7 +66,7 @@ namespace CLNotifier
 
         public frmMain()
         {
-            this.Shown += new EventHandler(frmMain_Shown2);            
+            this.Shown += new EventHandler(frmMain_Shown);            
             InitializeComponent();           
         }
 
@@ -78,7 +78,7 @@ namespace CLNotifier
 
         #endregion Constructors
 
-        void frmMain_Shown2(object sender, EventArgs e)
+        void frmMain_Shown(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;     
             CheckUserAdmin();                      
@@ -413,10 +413,8 @@ namespace CLNotifier
         }
 
         // Process matches or refresh grid if none found
-        private void ProcessAdMatches(object adsAsObject)
+        private void ProcessAdMatches(List<AdMatch> advertisements)
         {
-            List<AdMatch> advertisements = (List<AdMatch>)adsAsObject;
-
             if (!firstRun)
             {
                 if (enableAlert)
@@ -527,7 +525,7 @@ namespace CLNotifier
                         SMSEmailAddress = newIncomingSmsAddress;
                     }
 
-                    String[] result = service.SendEmailNotificationBatch(_appID.ToString(), SMSEmailAddress, notificationLines.ToArray());
+                    service.SendEmailNotificationBatch(_appID.ToString(), SMSEmailAddress, notificationLines.ToArray());
                 }
                 catch (SoapException soapEx)
                 {
@@ -578,7 +576,7 @@ namespace CLNotifier
 
                 try
                 {
-                    string result = webService.SendEmailNotification(_appID.ToString(), EmailAddress, emailMessage);
+                    webService.SendEmailNotification(_appID.ToString(), EmailAddress, emailMessage);
                 }
                 catch (Exception ex)
                 {

@@ -16,7 +16,7 @@ namespace CLNotifier.Utils
         public event MatchesFoundEventHandler MatchesFound;
         public event NoMatchedFoundEventHandler NoMatchedFound;
 
-        private bool exludeNearbyAreas;
+        private bool _excludeNearbyAreas;
 
         private int _pollInterval = 0;
         public int PollInterval
@@ -45,7 +45,7 @@ namespace CLNotifier.Utils
         public CLMonitor(List<Notification> searchNotifications, int pollInterval, bool excludeNearbyAreas)
         {
             this._pollInterval = pollInterval;
-            exludeNearbyAreas = excludeNearbyAreas;
+            _excludeNearbyAreas = excludeNearbyAreas;
             lock (_locker)
             {
                 this._searchNotifications = searchNotifications;
@@ -119,7 +119,7 @@ namespace CLNotifier.Utils
 
                         if (nodes?.Count > 0)
                         {
-                            List<AdMatch> ads = ConvertHtmlNodesToAdMatches(nodes, notification, exludeNearbyAreas);
+                            List<AdMatch> ads = ConvertHtmlNodesToAdMatches(nodes, notification, _excludeNearbyAreas);
 
                             foreach (AdMatch ad in ads)
                             {
@@ -160,8 +160,7 @@ namespace CLNotifier.Utils
                 {
                     if (MatchesFound != null)
                     {
-                        AdMatch[] adarr = fAdsFound.ToArray();
-                        MatchesFound(new List<AdMatch>(adarr));
+                        MatchesFound(new List<AdMatch>(fAdsFound));
                     }
                 }
                 else if (NoMatchedFound != null)
@@ -580,12 +579,10 @@ namespace CLNotifier.Utils
             // Handle the timezone format which is GMT-0600 but needs to be GMT-06:00 for .NET
             cleanedInput = Regex.Replace(cleanedInput, @"GMT([+-]\d{2})(\d{2})", "GMT$1:$2");
 
-            var xx = DateTimeOffset.ParseExact(cleanedInput,
+            return DateTimeOffset.ParseExact(cleanedInput,
                 "ddd MMM dd yyyy HH:mm:ss 'GMT'zzz",
                 CultureInfo.InvariantCulture,
                 DateTimeStyles.None).DateTime;
-
-            return xx;
         }
 
         /// <summary>
