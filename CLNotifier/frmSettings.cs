@@ -326,12 +326,10 @@ namespace CLNotifier
                 directory = Environment.GetEnvironmentVariable("ProgramFiles(x86)");
             }
 
-            directory = directory.Replace("\\", "\\");
-
             return directory;
         }
 
-        private void grpReceiveBySMS_Panel_Paint(object sender, EventArgs e)
+        private void chkNewUpdates_CheckedChanged(object sender, EventArgs e)
         {
         }
 
@@ -549,7 +547,7 @@ namespace CLNotifier
             // 
             this.lblCustomProvider.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalPanel;
             this.lblCustomProvider.Location = new System.Drawing.Point(51, 129);
-            this.lblCustomProvider.Name = "kryptonLabel9";
+            this.lblCustomProvider.Name = "lblCustomProvider";
             this.lblCustomProvider.Size = new System.Drawing.Size(360, 18);
             this.lblCustomProvider.StateCommon.LongText.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCustomProvider.TabIndex = 13;
@@ -567,7 +565,7 @@ namespace CLNotifier
             // kryptonLabel7
             // 
             this.kryptonLabel7.Location = new System.Drawing.Point(4, 107);
-            this.kryptonLabel7.Name = "kryptonLabel10";
+            this.kryptonLabel7.Name = "kryptonLabel7";
             this.kryptonLabel7.Size = new System.Drawing.Size(55, 20);
             this.kryptonLabel7.TabIndex = 11;
             this.kryptonLabel7.Text = "Custom:";
@@ -712,7 +710,7 @@ namespace CLNotifier
             // 
             this.grpDefault.GroupBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ButtonCommand;
             this.grpDefault.Location = new System.Drawing.Point(12, 12);
-            this.grpDefault.Name = "kryptonGroup1";
+            this.grpDefault.Name = "grpDefault";
             // 
             // grpDefault.Panel
             // 
@@ -806,7 +804,7 @@ namespace CLNotifier
             // kryptonLabel2
             // 
             this.kryptonLabel2.Location = new System.Drawing.Point(4, 157);
-            this.kryptonLabel2.Name = "kryptonLabel7";
+            this.kryptonLabel2.Name = "kryptonLabel2";
             this.kryptonLabel2.Size = new System.Drawing.Size(38, 20);
             this.kryptonLabel2.TabIndex = 8;
             this.kryptonLabel2.Text = "Path:";
@@ -852,7 +850,7 @@ namespace CLNotifier
             this.chkNewUpdates.Values.ExtraText = "";
             this.chkNewUpdates.Values.Image = null;
             this.chkNewUpdates.Values.Text = "Automatically check for new updates";
-            this.chkNewUpdates.CheckedChanged += new System.EventHandler(this.grpReceiveBySMS_Panel_Paint);
+            this.chkNewUpdates.CheckedChanged += new System.EventHandler(this.chkNewUpdates_CheckedChanged);
             // 
             // chkAutoSaveNotificationState
             // 
@@ -904,7 +902,7 @@ namespace CLNotifier
             // lblCheckInterval
             // 
             this.lblCheckInterval.Location = new System.Drawing.Point(4, 9);
-            this.lblCheckInterval.Name = "kryptonLabel2";
+            this.lblCheckInterval.Name = "lblCheckInterval";
             this.lblCheckInterval.Size = new System.Drawing.Size(144, 20);
             this.lblCheckInterval.TabIndex = 0;
             this.lblCheckInterval.Text = "Check Interval (minutes):";
