@@ -13,10 +13,10 @@ namespace CLNotifier.Restarter
                 string src = args[0];
                 string dest = args[1];
                 string exepath = args[2];
-                string myproctoKill = args[3];
+                string procName = args[3];
 
 
-                while (System.Diagnostics.Process.GetProcessesByName(myproctoKill) != null && System.Diagnostics.Process.GetProcessesByName(myproctoKill).Length != 0)
+                while (System.Diagnostics.Process.GetProcessesByName(procName) != null && System.Diagnostics.Process.GetProcessesByName(procName).Length != 0)
                 {
                     Thread.Sleep(500);
                 }
