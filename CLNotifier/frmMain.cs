@@ -596,7 +596,7 @@ namespace CLNotifier
                 {
                     string[] urls = File.ReadAllLines(pathToTextFile);
 
-                    StreamWriter sw = File.AppendText(pathToTextFile);
+                    using StreamWriter sw = File.AppendText(pathToTextFile);
 
                     foreach (var ad in matches)
                     {
@@ -1010,7 +1010,10 @@ namespace CLNotifier
                 CLMonitor tempMonitor = new CLMonitor(searchNotifications, 1, chkExcludeAreas.Checked);
                 tempMonitor.MatchesFound += new MatchesFoundEventHandler((List<AdMatch> matches) =>
                 {
-                    adsFromProcessingNotiFormFirstTime.AddRange(matches.ToArray());
+                    lock (lockMyStack)
+                    {
+                        adsFromProcessingNotiFormFirstTime.AddRange(matches.ToArray());
+                    }
                     tempMonitor.Stop();
                 });
                 tempMonitor.NoMatchedFound += new NoMatchedFoundEventHandler(() =>
@@ -1474,6 +1477,7 @@ namespace CLNotifier
             if (gridView.SelectedRows.Count == 0)
             {
                 MessageBox.Show("You must select a row before attempting to remove it.", "Invalid Operation", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             if (MessageBox.Show("Are you sure you want to delete this item?", "Confirm Delete", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
             {
