@@ -44,7 +44,7 @@ namespace CLNotifier.Utils
 
         public void Unzip(string stZipPath, string stDestPath, bool deleteArchive)
         {
-            ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(stZipPath));
+            using ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(stZipPath));
             ZipEntry nextEntry;
             string destinationFolder = Path.GetFullPath(stDestPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             while ((nextEntry = zipInputStream.GetNextEntry()) != null)
@@ -58,7 +58,7 @@ namespace CLNotifier.Utils
                 Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
                 if (!nextEntry.IsDirectory)
                 {
-                    FileStream fileStream = File.Create(entryPath);
+                    using FileStream fileStream = File.Create(entryPath);
                     int size = 2048;
                     byte[] buffer = new byte[size];
                     while (true)
@@ -86,7 +86,7 @@ namespace CLNotifier.Utils
         {
             try
             {
-                XmlTextReader xmlTextReader = new XmlTextReader(Constants.VERSION_CHECK_URL);
+                using XmlTextReader xmlTextReader = new XmlTextReader(Constants.VERSION_CHECK_URL);
                 xmlTextReader.DtdProcessing = DtdProcessing.Ignore;
                 int textNodeCount = 0;
                 while (xmlTextReader.Read())
