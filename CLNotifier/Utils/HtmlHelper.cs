@@ -118,10 +118,13 @@ namespace CLNotifier.Utils
             }
             catch (ArgumentException ex)
             {
-                data = _wc.OpenRead(System.Web.HttpUtility.UrlEncode(url));
+                data = _wc.OpenRead(Uri.EscapeUriString(url));
             }
 
-            doc.Load(data, true);
+            using (data)
+            {
+                doc.Load(data, true);
+            }
 
             return doc;
         }
@@ -298,7 +301,7 @@ namespace CLNotifier.Utils
                 if (parentNode != null)
                 {
                     var currentNode = parentNode;
-                    while (currentNode != null && currentNode.PreviousSibling != null)
+                    while (currentNode != null)
                     {
                         if (currentNode.Name.ToUpper() == "H4")
                         {
