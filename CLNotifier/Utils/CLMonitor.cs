@@ -398,8 +398,9 @@ namespace CLNotifier.Utils
                         // Handle "X days ago" format
                         if (dateText.Contains("ago"))
                         {
-                            daysOld = "0";
-                            return DateTime.Now.ToShortDateString();
+                            Match daysAgo = Regex.Match(dateText, @"(\d+)\s*d");
+                            daysOld = daysAgo.Success ? daysAgo.Groups[1].Value : "0";
+                            return DateTime.Now.AddDays(-int.Parse(daysOld)).ToShortDateString();
                         }
 
                         string adDate = ParseNumericalDateToCalendarDate(dateText);
