@@ -12,7 +12,7 @@ namespace CLNotifier.Utils
         // open the url with the browser named in the settings
         public static void Launch(string url)
         {
-            RegistryKey regKey = Registry.CurrentUser.OpenSubKey("software\\Craigslist Notifier");
+            using RegistryKey regKey = Registry.CurrentUser.OpenSubKey("software\\Craigslist Notifier");
             string browserPath = regKey == null ? null : regKey.GetValue("BrowserPath") as string;
 
             if (!string.IsNullOrEmpty(browserPath) && File.Exists(browserPath))
@@ -28,7 +28,8 @@ namespace CLNotifier.Utils
         // a profile from an older version may lack the browser values, write them as a first run does
         public static void EnsureRegValues()
         {
-            RegistryKey regKey = Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey("Craigslist Notifier");
+            using RegistryKey softwareKey = Registry.CurrentUser.OpenSubKey("Software", true);
+            using RegistryKey regKey = softwareKey.CreateSubKey("Craigslist Notifier");
 
             if (regKey.GetValue("Browser") == null || regKey.GetValue("BrowserPath") == null)
             {

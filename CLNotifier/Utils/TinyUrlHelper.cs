@@ -11,7 +11,7 @@ namespace CLNotifier.Utils
 
             try
             {
-                WebClient wc = new WebClient();
+                using WebClient wc = new WebClient();
 
                 string tUrl = wc.DownloadString(string.Format("http://tinyurl.com/api-create.php?url={0}", Uri.EscapeDataString(longUrl)));
                 if (tUrl.StartsWith("http://"))
